@@ -38,7 +38,7 @@ public partial class SystemAdmin_BackendUserManagement : System.Web.UI.Page, IRe
         {
             int uid = int.Parse(e.CommandArgument.ToString());
             QuasaLia.WAModel.Management.Administrators admin = dalAdmins.GetModel(uid);
-            if (admin.Status.ToUpper().Equals(UserStatus.Normal.ToString()))
+            if (admin.Status.Equals(UserStatus.Normal.ToString()))
             {
                 admin.Status = UserStatus.Inactive.ToString();
             }
